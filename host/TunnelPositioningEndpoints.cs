@@ -46,6 +46,16 @@ public static class TunnelPositioningEndpoints
             CreateTunnelPositioningProjectInfoDto, UpdateTunnelPositioningProjectInfoDto>("project-info");
         app.MapCrud<ITunnelPositioningDistanceAppService, TunnelPositioningDistanceDto, TunnelPositioningDistanceGetListInput,
             CreateTunnelPositioningDistanceDto, UpdateTunnelPositioningDistanceDto>("distance");
+
+        app.MapCrud<ITunnelPositioningCarAppService, TunnelPositioningCarDto, TunnelPositioningCarGetListInput,
+                CreateTunnelPositioningCarDto, UpdateTunnelPositioningCarDto>("car")
+            .MapGet("all-list", (Guid infoId, ITunnelPositioningCarAppService service) => service.GetAllListAsync(infoId));
+        app.MapCrud<ITunnelPositioningLabelAppService, TunnelPositioningLabelDto, TunnelPositioningLabelGetListInput,
+                CreateTunnelPositioningLabelDto, UpdateTunnelPositioningLabelDto>("label")
+            .MapGet("all-list", (Guid infoId, ITunnelPositioningLabelAppService service) => service.GetAllListAsync(infoId));
+        app.MapCrud<ITunnelPositioningMenberAppService, TunnelPositioningMenberDto, TunnelPositioningMenberGetListInput,
+                CreateTunnelPositioningMenberDto, UpdateTunnelPositioningMenberDto>("menber")
+            .MapGet("all-list", (Guid infoId, ITunnelPositioningMenberAppService service) => service.GetAllListAsync(infoId));
     }
 
     /// <summary>

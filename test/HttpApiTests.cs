@@ -29,7 +29,7 @@ public class HttpApiTests : IDisposable
     }
 
     [Fact]
-    public async Task Tunnels_are_served_with_query_filters_and_404_for_unknown_ids()
+    public async Task Routes_bind_the_query_and_answer_400_and_404()
     {
         var client = _factory.CreateClient();
         var created = await client.PostAsJsonAsync(Api + "info", new CreateUpdateTunnelPositioningInfoDto { Name = "North" });
@@ -40,6 +40,8 @@ public class HttpApiTests : IDisposable
         Assert.Equal(tunnel!.Id, Assert.Single(list!.Items).Id);
         Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync(Api + "info/" + Guid.NewGuid())).StatusCode);
         Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync(Api + $"info/{tunnel.Id}/project-info")).StatusCode);
+        var refused = await client.PostAsJsonAsync(Api + "menber", new CreateTunnelPositioningMenberDto { InfoId = tunnel.Id, Name = "", Code = "F-1" });
+        Assert.Equal(HttpStatusCode.BadRequest, refused.StatusCode);
     }
 
     public void Dispose()

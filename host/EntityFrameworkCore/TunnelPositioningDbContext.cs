@@ -14,9 +14,21 @@ public class TunnelPositioningDbContext(DbContextOptions<TunnelPositioningDbCont
 
     public DbSet<TunnelPositioningDistance> Distances => Set<TunnelPositioningDistance>();
 
+    public DbSet<TunnelPositioningCar> Cars => Set<TunnelPositioningCar>();
+
+    public DbSet<TunnelPositioningLabel> Labels => Set<TunnelPositioningLabel>();
+
+    public DbSet<TunnelPositioningMenber> Menbers => Set<TunnelPositioningMenber>();
+
+    /// <summary>
+    /// The records of a tunnel always come with their tunnel, whose name their outputs show.
+    /// </summary>
     protected override void OnModelCreating(ModelBuilder modelBuilder)
     {
         modelBuilder.Entity<TunnelPositioningInfo>().HasQueryFilter(i => !i.IsDeleted);
+        modelBuilder.Entity<TunnelPositioningCar>().Navigation(c => c.Info).AutoInclude();
+        modelBuilder.Entity<TunnelPositioningLabel>().Navigation(l => l.Info).AutoInclude();
+        modelBuilder.Entity<TunnelPositioningMenber>().Navigation(m => m.Info).AutoInclude();
     }
 
     /// <summary>

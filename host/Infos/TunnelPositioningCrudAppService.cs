@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Linq.Dynamic.Core;
+using System.Linq.Expressions;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
 using Volo.Abp.Application.Dtos;
@@ -75,6 +76,14 @@ public abstract class TunnelPositioningCrudAppService<TEntity, TDto, TGetListInp
     protected virtual Task<TDto> MapToDtoAsync(TEntity entity)
     {
         return Task.FromResult(TunnelPositioningMapper.Map<TDto>(entity));
+    }
+
+    /// <summary>
+    /// Every entity that the predicate takes, unpaged.
+    /// </summary>
+    protected async Task<ListResultDto<TDto>> GetAllListAsync(Expression<Func<TEntity, bool>> predicate)
+    {
+        return new ListResultDto<TDto>(await MapToDtosAsync(await Query.Where(predicate).ToListAsync()));
     }
 
     protected async Task<List<TDto>> MapToDtosAsync(IEnumerable<TEntity> entities)

@@ -31,3 +31,24 @@ public class TunnelPositioningDistance : CreateTunnelPositioningDistanceDto
 {
     public Guid Id { get; set; }
 }
+
+public class TunnelPositioningCar : CreateTunnelPositioningCarDto
+{
+    public Guid Id { get; set; }
+
+    public TunnelPositioningInfo Info { get; set; } = null!;
+}
+
+public class TunnelPositioningLabel : CreateTunnelPositioningLabelDto
+{
+    public Guid Id { get; set; }
+
+    public TunnelPositioningInfo Info { get; set; } = null!;
+}
+
+public class TunnelPositioningMenber : CreateTunnelPositioningMenberDto
+{
+    public Guid Id { get; set; }
+
+    public TunnelPositioningInfo Info { get; set; } = null!;
+}

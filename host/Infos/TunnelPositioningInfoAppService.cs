@@ -14,9 +14,9 @@ public class TunnelPositioningInfoAppService(TunnelPositioningDbContext dbContex
     : TunnelPositioningCrudAppService<TunnelPositioningInfo, TunnelPositioningInfoDto, TunnelPositioningInfoGetListInput,
         CreateUpdateTunnelPositioningInfoDto, CreateUpdateTunnelPositioningInfoDto>(dbContext), ITunnelPositioningInfoAppService
 {
-    public async Task<ListResultDto<TunnelPositioningInfoDto>> GetAllListAsync()
+    public Task<ListResultDto<TunnelPositioningInfoDto>> GetAllListAsync()
     {
-        return new ListResultDto<TunnelPositioningInfoDto>(await MapToDtosAsync(await Query.ToListAsync()));
+        return GetAllListAsync(_ => true);
     }
 
     public async Task<TunnelPositioningProjectInfoDto> GetProjectInfoAsync(Guid id)

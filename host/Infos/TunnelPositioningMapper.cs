@@ -4,7 +4,7 @@ using Zalvotia.Ics.TunnelPositioning.Infos.Dtos;
 namespace Zalvotia.Ics.TunnelPositioning.Infos;
 
 /// <summary>
-/// Maps entities to their output DTOs. Inputs are copied onto entities by name in the CRUD base.
+/// Maps entities to their output DTOs; InfoName is taken from the entity's Info.Name. Inputs are copied onto entities by name in the CRUD base.
 /// </summary>
 [Mapper]
 public static partial class TunnelPositioningMapper
@@ -16,4 +16,10 @@ public static partial class TunnelPositioningMapper
     private static partial TunnelPositioningProjectInfoDto MapProjectInfo(TunnelPositioningProjectInfo source);
 
     private static partial TunnelPositioningDistanceDto MapDistance(TunnelPositioningDistance source);
+
+    private static partial TunnelPositioningCarDto MapCar(TunnelPositioningCar source);
+
+    private static partial TunnelPositioningLabelDto MapLabel(TunnelPositioningLabel source);
+
+    private static partial TunnelPositioningMenberDto MapMenber(TunnelPositioningMenber source);
 }
