@@ -56,6 +56,11 @@ public static class TunnelPositioningEndpoints
         app.MapCrud<ITunnelPositioningMenberAppService, TunnelPositioningMenberDto, TunnelPositioningMenberGetListInput,
                 CreateTunnelPositioningMenberDto, UpdateTunnelPositioningMenberDto>("menber")
             .MapGet("all-list", (Guid infoId, ITunnelPositioningMenberAppService service) => service.GetAllListAsync(infoId));
+
+        var dailyProgress = app.MapCrud<ITunnelPositioningDailyProgressAppService, TunnelPositioningDailyProgressDto, TunnelPositioningDailyProgressGetListInput,
+            CreateTunnelPositioningDailyProgressDto, UpdateTunnelPositioningDailyProgressDto>("daily-progress");
+        dailyProgress.MapGet("monthly-report", (Guid infoId, ITunnelPositioningDailyProgressAppService service) => service.GetMonthlyReportAsync(infoId));
+        dailyProgress.MapGet("number-report", (Guid infoId, ITunnelPositioningDailyProgressAppService service) => service.GetNumberReportAsync(infoId));
     }
 
     /// <summary>

@@ -20,6 +20,8 @@ public class TunnelPositioningDbContext(DbContextOptions<TunnelPositioningDbCont
 
     public DbSet<TunnelPositioningMenber> Menbers => Set<TunnelPositioningMenber>();
 
+    public DbSet<TunnelPositioningDailyProgress> DailyProgresses => Set<TunnelPositioningDailyProgress>();
+
     /// <summary>
     /// The records of a tunnel always come with their tunnel, whose name their outputs show.
     /// </summary>
@@ -29,6 +31,7 @@ public class TunnelPositioningDbContext(DbContextOptions<TunnelPositioningDbCont
         modelBuilder.Entity<TunnelPositioningCar>().Navigation(c => c.Info).AutoInclude();
         modelBuilder.Entity<TunnelPositioningLabel>().Navigation(l => l.Info).AutoInclude();
         modelBuilder.Entity<TunnelPositioningMenber>().Navigation(m => m.Info).AutoInclude();
+        modelBuilder.Entity<TunnelPositioningDailyProgress>().Navigation(d => d.Info).AutoInclude();
     }
 
     /// <summary>

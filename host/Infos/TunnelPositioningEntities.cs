@@ -52,3 +52,10 @@ public class TunnelPositioningMenber : CreateTunnelPositioningMenberDto
 
     public TunnelPositioningInfo Info { get; set; } = null!;
 }
+
+public class TunnelPositioningDailyProgress : CreateTunnelPositioningDailyProgressDto
+{
+    public Guid Id { get; set; }
+
+    public TunnelPositioningInfo Info { get; set; } = null!;
+}

@@ -22,4 +22,6 @@ public static partial class TunnelPositioningMapper
     private static partial TunnelPositioningLabelDto MapLabel(TunnelPositioningLabel source);
 
     private static partial TunnelPositioningMenberDto MapMenber(TunnelPositioningMenber source);
+
+    private static partial TunnelPositioningDailyProgressDto MapDailyProgress(TunnelPositioningDailyProgress source);
 }
