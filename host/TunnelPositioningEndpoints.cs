@@ -41,6 +41,9 @@ public static class TunnelPositioningEndpoints
         info.MapGet("all-list", (ITunnelPositioningInfoAppService service) => service.GetAllListAsync());
         info.MapGet("{id:guid}/project-info", (Guid id, ITunnelPositioningInfoAppService service) => service.GetProjectInfoAsync(id));
         info.MapGet("{id:guid}/distance", (Guid id, ITunnelPositioningInfoAppService service) => service.GetDistanceAsync(id));
+        info.MapGet("{id:guid}/all-node-list", (Guid id, ITunnelPositioningInfoAppService service) => service.GetAllNodeListAsync(id));
+        info.MapGet("uwb-record-list", (HttpRequest request, ITunnelPositioningInfoAppService service) =>
+            service.GetUwbRecordListAsync(BindQuery<TunnelPositioningInfoGetUwbRecordListRequestDto>(request)));
 
         app.MapCrud<ITunnelPositioningProjectInfoAppService, TunnelPositioningProjectInfoDto, TunnelPositioningProjectInfoGetListInput,
             CreateTunnelPositioningProjectInfoDto, UpdateTunnelPositioningProjectInfoDto>("project-info");

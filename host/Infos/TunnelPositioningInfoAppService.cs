@@ -6,11 +6,12 @@ using Microsoft.EntityFrameworkCore;
 using Volo.Abp.Application.Dtos;
 using Zalvotia.Ics.TunnelPositioning.EntityFrameworkCore;
 using Zalvotia.Ics.TunnelPositioning.Infos.Dtos;
+using Zalvotia.Ics.Uwb;
 using Zalvotia.Ics.Uwb.Clients.Dtos;
 
 namespace Zalvotia.Ics.TunnelPositioning.Infos;
 
-public class TunnelPositioningInfoAppService(TunnelPositioningDbContext dbContext)
+public class TunnelPositioningInfoAppService(TunnelPositioningDbContext dbContext, UwbPositioningSystem uwbPositioningSystem)
     : TunnelPositioningCrudAppService<TunnelPositioningInfo, TunnelPositioningInfoDto, TunnelPositioningInfoGetListInput,
         CreateUpdateTunnelPositioningInfoDto, CreateUpdateTunnelPositioningInfoDto>(dbContext), ITunnelPositioningInfoAppService
 {
@@ -32,14 +33,29 @@ public class TunnelPositioningInfoAppService(TunnelPositioningDbContext dbContex
             ?? throw new KeyNotFoundException($"Tunnel {id} has no distance record."));
     }
 
-    public Task<ListResultDto<UwbClientNodeDto>> GetAllNodeListAsync(Guid id)
+    /// <summary>
+    /// The nodes of the tunnel's left and right UWB clients; a bore without a client has none.
+    /// </summary>
+    public async Task<ListResultDto<UwbClientNodeDto>> GetAllNodeListAsync(Guid id)
     {
-        throw new NotImplementedException();
+        var info = await FindAsync(id);
+        var clientIds = new[] { info.LeftUwbClientId, info.RightUwbClientId };
+        return new ListResultDto<UwbClientNodeDto>(uwbPositioningSystem.GetNodes().Where(n => clientIds.Contains(n.ClientId)).ToList());
     }
 
+    /// <summary>
+    /// The samples from StartTime to EndTime, of the given client and employee where each is given, in time order.
+    /// </summary>
     public Task<ListResultDto<TunnelPositioningInfoGetUwbRecordListDto>> GetUwbRecordListAsync(TunnelPositioningInfoGetUwbRecordListRequestDto input)
     {
-        throw new NotImplementedException();
+        var records = uwbPositioningSystem.GetSamples()
+            .Where(s => s.RecordTime >= input.StartTime && s.RecordTime <= input.EndTime)
+            .WhereIf(input.ClientId.HasValue, s => s.ClientId == input.ClientId)
+            .WhereIf(input.EmployeeId.HasValue, s => s.EmployeeId == input.EmployeeId)
+            .OrderBy(s => s.RecordTime)
+            .Select(TunnelPositioningMapper.Map<TunnelPositioningInfoGetUwbRecordListDto>)
+            .ToList();
+        return Task.FromResult(new ListResultDto<TunnelPositioningInfoGetUwbRecordListDto>(records));
     }
 
     protected override IQueryable<TunnelPositioningInfo> ApplyFilter(IQueryable<TunnelPositioningInfo> query, TunnelPositioningInfoGetListInput input)

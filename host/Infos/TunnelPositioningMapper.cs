@@ -1,5 +1,6 @@
 using Riok.Mapperly.Abstractions;
 using Zalvotia.Ics.TunnelPositioning.Infos.Dtos;
+using Zalvotia.Ics.Uwb;
 
 namespace Zalvotia.Ics.TunnelPositioning.Infos;
 
@@ -24,4 +25,6 @@ public static partial class TunnelPositioningMapper
     private static partial TunnelPositioningMenberDto MapMenber(TunnelPositioningMenber source);
 
     private static partial TunnelPositioningDailyProgressDto MapDailyProgress(TunnelPositioningDailyProgress source);
+
+    private static partial TunnelPositioningInfoGetUwbRecordListDto MapUwbRecord(UwbPositionSample source);
 }
