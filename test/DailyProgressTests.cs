@@ -10,11 +10,6 @@ public class DailyProgressTests : HostTestBase
 {
     private ITunnelPositioningDailyProgressAppService Progress => Get<ITunnelPositioningDailyProgressAppService>();
 
-    private async Task<Guid> CreateTunnelAsync(string name)
-    {
-        return (await Get<ITunnelPositioningInfoAppService>().CreateAsync(new() { Name = name })).Id;
-    }
-
     [Fact]
     public async Task Progress_is_recorded_filtered_updated_and_deleted()
     {

@@ -5,6 +5,7 @@ using Microsoft.Data.Sqlite;
 using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp;
 using Xunit;
+using Zalvotia.Ics.TunnelPositioning.Infos;
 
 namespace Zalvotia.Ics.TunnelPositioning.Tests;
 
@@ -21,6 +22,11 @@ public abstract class HostTestBase : IAsyncLifetime
     protected virtual Dictionary<string, string?> Settings => new();
 
     protected T Get<T>() where T : notnull => _scope.ServiceProvider.GetRequiredService<T>();
+
+    protected async Task<Guid> CreateTunnelAsync(string name)
+    {
+        return (await Get<ITunnelPositioningInfoAppService>().CreateAsync(new() { Name = name })).Id;
+    }
 
     public async Task InitializeAsync()
     {

@@ -12,15 +12,10 @@ public class InfoAppServiceTests : HostTestBase
 {
     private ITunnelPositioningInfoAppService Infos => Get<ITunnelPositioningInfoAppService>();
 
-    private Task<TunnelPositioningInfoDto> CreateTunnelAsync(string name)
-    {
-        return Infos.CreateAsync(new CreateUpdateTunnelPositioningInfoDto { Name = name, Length = 100 });
-    }
-
     [Fact]
     public async Task Tunnel_is_created_read_listed_updated_and_deleted()
     {
-        var created = await CreateTunnelAsync("North");
+        var created = await Infos.CreateAsync(new() { Name = "North", Length = 100 });
         await CreateTunnelAsync("South");
         await CreateTunnelAsync("East");
 
@@ -49,11 +44,11 @@ public class InfoAppServiceTests : HostTestBase
             await CreateTunnelAsync("Tunnel " + i);
         }
         var deleted = await CreateTunnelAsync("Deleted");
-        await Infos.DeleteAsync(deleted.Id);
+        await Infos.DeleteAsync(deleted);
 
         Assert.Equal(12, (await Infos.GetAllListAsync()).Items.Count);
         Assert.Equal(12, (await Infos.GetListAsync(new TunnelPositioningInfoGetListInput())).TotalCount);
-        Assert.DoesNotContain((await Infos.GetAllListAsync()).Items, t => t.Id == deleted.Id);
+        Assert.DoesNotContain((await Infos.GetAllListAsync()).Items, t => t.Id == deleted);
     }
 
     [Fact]
@@ -61,13 +56,13 @@ public class InfoAppServiceTests : HostTestBase
     {
         var tunnel = await CreateTunnelAsync("North");
         await Get<ITunnelPositioningProjectInfoAppService>().CreateAsync(
-            new CreateTunnelPositioningProjectInfoDto { InfoId = tunnel.Id, Length = 900, DesignUnit = "Design Co" });
+            new CreateTunnelPositioningProjectInfoDto { InfoId = tunnel, Length = 900, DesignUnit = "Design Co" });
         await Get<ITunnelPositioningDistanceAppService>().CreateAsync(
-            new CreateTunnelPositioningDistanceDto { InfoId = tunnel.Id, IsReverse = true, LeftDistanceZZM_EC = 15, RightDistanceZZM_EC = 25 });
+            new CreateTunnelPositioningDistanceDto { InfoId = tunnel, IsReverse = true, LeftDistanceZZM_EC = 15, RightDistanceZZM_EC = 25 });
 
-        Assert.Equal("Design Co", (await Infos.GetProjectInfoAsync(tunnel.Id)).DesignUnit);
-        Assert.Equal(15, (await Infos.GetDistanceAsync(tunnel.Id)).LeftDistanceZZM_EC);
-        var read = await Infos.GetAsync(tunnel.Id);
+        Assert.Equal("Design Co", (await Infos.GetProjectInfoAsync(tunnel)).DesignUnit);
+        Assert.Equal(15, (await Infos.GetDistanceAsync(tunnel)).LeftDistanceZZM_EC);
+        var read = await Infos.GetAsync(tunnel);
         Assert.Equal((true, 15, 25), (read.IsReverse, read.LeftDistanceZZM_EC, read.RightDistanceZZM_EC));
         await Assert.ThrowsAsync<KeyNotFoundException>(() => Infos.GetDistanceAsync(Guid.NewGuid()));
     }

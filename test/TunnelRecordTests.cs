@@ -22,17 +22,11 @@ public class TunnelRecordTests : HostTestBase
         ["OrganizationUnit:Employees:0:Name"] = "Li Wei"
     };
 
-    private async Task<(Guid North, Guid South)> CreateTunnelsAsync()
-    {
-        var infos = Get<ITunnelPositioningInfoAppService>();
-        return ((await infos.CreateAsync(new() { Name = "North" })).Id, (await infos.CreateAsync(new() { Name = "South" })).Id);
-    }
-
     [Fact]
     public async Task Cars_are_kept_per_tunnel_and_filtered()
     {
         var cars = Get<ITunnelPositioningCarAppService>();
-        var (north, south) = await CreateTunnelsAsync();
+        var (north, south) = (await CreateTunnelAsync("North"), await CreateTunnelAsync("South"));
         var car = await cars.CreateAsync(new() { InfoId = north, Name = "Loader 1", LeftRight = TunnelPositioningLeftRight.Right, CarType = TunnelPositioningCarType.Other });
         await cars.CreateAsync(new() { InfoId = south, Name = "Truck 2" });
 
@@ -53,7 +47,7 @@ public class TunnelRecordTests : HostTestBase
     public async Task Labels_show_their_employee_and_move_between_tunnels()
     {
         var labels = Get<ITunnelPositioningLabelAppService>();
-        var (north, south) = await CreateTunnelsAsync();
+        var (north, south) = (await CreateTunnelAsync("North"), await CreateTunnelAsync("South"));
         var label = await labels.CreateAsync(new() { InfoId = north, Code = "T-01", Name = "Tag one", EmployeeId = EmployeeId });
         await labels.CreateAsync(new() { InfoId = south, Code = "T-02", Name = "Tag two" });
 
@@ -75,7 +69,7 @@ public class TunnelRecordTests : HostTestBase
     public async Task Members_need_a_name_and_code_and_are_filtered_by_either()
     {
         var menbers = Get<ITunnelPositioningMenberAppService>();
-        var (north, south) = await CreateTunnelsAsync();
+        var (north, south) = (await CreateTunnelAsync("North"), await CreateTunnelAsync("South"));
         var menber = await menbers.CreateAsync(new() { InfoId = north, Name = "Fan", Code = "F-1", MenberType = TunnelPositioningMenberType.Other });
         await menbers.CreateAsync(new() { InfoId = south, Name = "Pump", Code = "P-1" });
 
