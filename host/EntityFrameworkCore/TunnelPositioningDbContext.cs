@@ -23,7 +23,8 @@ public class TunnelPositioningDbContext(DbContextOptions<TunnelPositioningDbCont
     public DbSet<TunnelPositioningDailyProgress> DailyProgresses => Set<TunnelPositioningDailyProgress>();
 
     /// <summary>
-    /// The records of a tunnel always come with their tunnel, whose name their outputs show.
+    /// The records of a tunnel always come with their tunnel, whose name their outputs show; the
+    /// records of a deleted tunnel leave the lists with it.
     /// </summary>
     protected override void OnModelCreating(ModelBuilder modelBuilder)
     {

@@ -27,7 +27,7 @@ public abstract class TunnelPositioningCrudAppService<TEntity, TDto, TGetListInp
 {
     protected TunnelPositioningDbContext DbContext { get; } = dbContext;
 
-    protected virtual IQueryable<TEntity> Query => DbContext.Set<TEntity>();
+    protected IQueryable<TEntity> Query => DbContext.Set<TEntity>();
 
     public virtual async Task<TDto> GetAsync(Guid id)
     {
