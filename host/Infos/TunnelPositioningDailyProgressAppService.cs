@@ -17,7 +17,7 @@ public class TunnelPositioningDailyProgressAppService(TunnelPositioningDbContext
     /// </summary>
     public async Task<ListResultDto<TunnelPositioningDailyProgressMonthlyReportDto>> GetMonthlyReportAsync(Guid infoId)
     {
-        var monthStart = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+        var monthStart = MonthStart;
         var records = await DbContext.DailyProgresses
             .Where(d => d.InfoId == infoId && d.Date >= monthStart && d.Date < monthStart.AddMonths(1))
             .ToListAsync();
@@ -40,7 +40,7 @@ public class TunnelPositioningDailyProgressAppService(TunnelPositioningDbContext
     {
         var records = await DbContext.DailyProgresses.Where(d => d.InfoId == infoId).ToListAsync();
         var today = DateTime.Today;
-        var monthStart = new DateTime(today.Year, today.Month, 1);
+        var monthStart = MonthStart;
         var weekStart = today.AddDays(-(((int)today.DayOfWeek + 6) % 7));
 
         int Sum(Func<TunnelPositioningDailyProgress, int> progress, DateTime from, DateTime to) =>
@@ -58,6 +58,8 @@ public class TunnelPositioningDailyProgressAppService(TunnelPositioningDbContext
             RightToday = Sum(d => d.RightProgress, today, today.AddDays(1))
         };
     }
+
+    private static DateTime MonthStart => new(DateTime.Today.Year, DateTime.Today.Month, 1);
 
     /// <summary>
     /// Date selects the whole of that day.
