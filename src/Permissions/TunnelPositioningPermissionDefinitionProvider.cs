@@ -1,3 +1,4 @@
+using Zalvotia.Ics.TunnelPositioning.Features;
 using Zalvotia.Ics.TunnelPositioning.Localization;
 using Volo.Abp.Authorization.Permissions;
 using Volo.Abp.Localization;
@@ -15,9 +16,8 @@ public class TunnelPositioningPermissionDefinitionProvider : PermissionDefinitio
     {
         var group = context.AddGroup(TunnelPositioningPermissions.GroupName, L("Permission:TunnelPositioning"));
         group.AddPermission(TunnelPositioningPermissions.Home.Default,L("Permission:Home"), multiTenancySide: MultiTenancySides.Both);
-        // Home3D exists only while the "Ics.TunnelPositioning.EnableHome3D" feature is enabled.
-        // That feature name must match the feature definition exactly, or the check fails.
-        group.AddPermission(TunnelPositioningPermissions.Home.Home3D, L("Permission:Home3D"), multiTenancySide: MultiTenancySides.Both).StateCheckers.Add(new TunnelPositioningEnableSimpleStateChecker("Ics.TunnelPositioning.EnableHome3D"));
+        // Home3D exists only while the EnableHome3D feature is enabled.
+        group.AddPermission(TunnelPositioningPermissions.Home.Home3D, L("Permission:Home3D"), multiTenancySide: MultiTenancySides.Both).StateCheckers.Add(new TunnelPositioningEnableSimpleStateChecker(TunnelPositioningFeatures.EnableHome3D));
 
         var tunnelPositioningInfoPer = group.AddPermission(TunnelPositioningPermissions.TunnelPositioningInfo.Default, L("Permission:TunnelPositioningInfo"), multiTenancySide: MultiTenancySides.Both);
         // Create, Update and Delete are added as children of the Info permission. A child can be
