@@ -20,9 +20,8 @@ public class TunnelPositioningEnableSimpleStateChecker(string featureName) : ISi
     /// </summary>
     public async Task<bool> IsEnabledAsync(SimpleStateCheckerContext<PermissionDefinition> context)
     {
-        var _featureChecker = context.ServiceProvider.GetRequiredService<IFeatureChecker>();
         // When the feature is off, the permission counts as disabled and cannot be granted or
         // checked as granted.
-        return await _featureChecker.IsEnabledAsync(_featureName);
+        return await context.ServiceProvider.GetRequiredService<IFeatureChecker>().IsEnabledAsync(_featureName);
     }
 }
